@@ -135,7 +135,7 @@ namespace SelfUpdatingPatcher
             // btnViewTempFolder
             // 
             this.btnViewTempFolder.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnViewTempFolder.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnViewTempFolder.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnViewTempFolder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnViewTempFolder.Location = new System.Drawing.Point(12, 462);
             this.btnViewTempFolder.Name = "btnViewTempFolder";
@@ -148,7 +148,7 @@ namespace SelfUpdatingPatcher
             // btnViewRepositorySite
             // 
             this.btnViewRepositorySite.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnViewRepositorySite.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnViewRepositorySite.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnViewRepositorySite.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnViewRepositorySite.Location = new System.Drawing.Point(241, 462);
             this.btnViewRepositorySite.Name = "btnViewRepositorySite";

@@ -75,6 +75,7 @@ namespace SelfUpdatingPatcher
             if (this.DialogResult == System.Windows.Forms.DialogResult.Cancel)
             {
                 this.Close();
+                return;
             }
 
             try

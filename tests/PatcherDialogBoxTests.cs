@@ -162,6 +162,38 @@ public class PatcherDialogBoxTests : IDisposable
     }
 
     [Fact]
+    public void RepositorySiteToggle_LeavesAModalDialogOpen()
+    {
+        bool toggling = false, closedByToggle = false;
+        form = new PatcherDialogBox();
+        form.FormClosing += (s, e) => closedByToggle |= toggling;
+        form.Shown += (s, e) =>
+        {
+            toggling = true;
+            Click("btnViewRepositorySite");
+            toggling = false;
+            form.Close();
+        };
+        form.ShowDialog();
+
+        Assert.False(closedByToggle);
+    }
+
+    [Fact]
+    public void UnreachableRepository_StopsLoadBeforeItWipesStaging()
+    {
+        Directory.CreateDirectory(staging);
+        File.WriteAllText(Path.Combine(staging, "leftover.txt"), "old");
+        form = new PatcherDialogBox();
+        //  The constructor sets Cancel, after its message box, when the repository cannot be reached.
+        form.DialogResult = DialogResult.Cancel;
+        form.Show();
+
+        Assert.True(File.Exists(Path.Combine(staging, "leftover.txt")));
+        Assert.False(form.Visible);
+    }
+
+    [Fact]
     public void MissingReleaseFolder_IsReportedAndNothingIsPushed()
     {
         Updater.Default["ProjecctReleaseFolder"] = Path.Combine(root, "NoSuchFolder");
