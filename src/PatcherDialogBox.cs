@@ -118,9 +118,10 @@ namespace SelfUpdatingPatcher
             // The rectangle covers the full form size, so the gradient runs from the top to the
             // bottom of the window.
             Rectangle formRect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
-            Brush painter = new LinearGradientBrush(formRect, Color.DarkOrange, Color.LightSlateGray, LinearGradientMode.Vertical);
-
-            e.Graphics.FillRectangle(painter, formRect);
+            using (Brush painter = new LinearGradientBrush(formRect, Color.DarkOrange, Color.LightSlateGray, LinearGradientMode.Vertical))
+            {
+                e.Graphics.FillRectangle(painter, formRect);
+            }
         }
 
         private void PatcherDialogBox_Resize(object sender, EventArgs e)
