@@ -182,6 +182,11 @@ namespace SelfUpdatingPatcher
             // 
             this.version1Tbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.version1Tbox.Location = new System.Drawing.Point(241, 166);
+            this.version1Tbox.Maximum = new decimal(new int[] {
+            65534,
+            0,
+            0,
+            0});
             this.version1Tbox.Name = "version1Tbox";
             this.version1Tbox.Size = new System.Drawing.Size(34, 26);
             this.version1Tbox.TabIndex = 12;
@@ -190,6 +195,11 @@ namespace SelfUpdatingPatcher
             // 
             this.version2Tbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.version2Tbox.Location = new System.Drawing.Point(281, 166);
+            this.version2Tbox.Maximum = new decimal(new int[] {
+            65534,
+            0,
+            0,
+            0});
             this.version2Tbox.Name = "version2Tbox";
             this.version2Tbox.Size = new System.Drawing.Size(34, 26);
             this.version2Tbox.TabIndex = 13;
@@ -198,6 +208,11 @@ namespace SelfUpdatingPatcher
             // 
             this.version3Tbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.version3Tbox.Location = new System.Drawing.Point(321, 166);
+            this.version3Tbox.Maximum = new decimal(new int[] {
+            65534,
+            0,
+            0,
+            0});
             this.version3Tbox.Name = "version3Tbox";
             this.version3Tbox.Size = new System.Drawing.Size(34, 26);
             this.version3Tbox.TabIndex = 14;
@@ -206,6 +221,11 @@ namespace SelfUpdatingPatcher
             // 
             this.version4Tbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.version4Tbox.Location = new System.Drawing.Point(361, 166);
+            this.version4Tbox.Maximum = new decimal(new int[] {
+            65534,
+            0,
+            0,
+            0});
             this.version4Tbox.Name = "version4Tbox";
             this.version4Tbox.Size = new System.Drawing.Size(34, 26);
             this.version4Tbox.TabIndex = 15;

@@ -12,7 +12,7 @@ using Xunit;
 
 public class PatcherDialogBoxTests : IDisposable
 {
-    const string VersionText = "using System.Reflection;\r\n// keep this line\r\n[assembly: AssemblyVersion(\"1.2.3.4\")]\r\n[assembly: AssemblyFileVersion(\"1.2.3.0\")]\r\n";
+    const string VersionText = "using System.Reflection;\r\n// keep this line\r\n[assembly: AssemblyVersion(\"1.2.300.4\")]\r\n[assembly: AssemblyFileVersion(\"1.2.300.0\")]\r\n";
 
     readonly string root = Path.Combine(Path.GetTempPath(), "PatcherTests-" + Guid.NewGuid().ToString("N"));
     readonly string staging;
@@ -134,11 +134,12 @@ public class PatcherDialogBoxTests : IDisposable
         Open();
 
         Assert.False(File.Exists(Path.Combine(staging, "leftover.txt")));
+        Assert.Equal(300m, Find<NumericUpDown>("version3Tbox").Value);
         Assert.Equal(4m, Find<NumericUpDown>("version4Tbox").Value);
         Find<NumericUpDown>("version4Tbox").Value = 7;
         Click("btnBeta");
 
-        Assert.Equal(VersionText.Replace("1.2.3.4", "1.2.3.7").Replace("1.2.3.0", "1.2.3.7"), File.ReadAllText(versionFile));
+        Assert.Equal(VersionText.Replace("1.2.300.4", "1.2.300.7").Replace("1.2.300.0", "1.2.300.7"), File.ReadAllText(versionFile));
     }
 
     [Fact]
