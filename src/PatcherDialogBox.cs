@@ -529,16 +529,16 @@ namespace SelfUpdatingPatcher
         {
             //  Find the difference in the root and the discovered structure
 
-            string remainingBaseFolderLength = directoryInfo.FullName.Substring(sourceFolderFullName.Length);
+            string remainingBaseFolder = directoryInfo.FullName.Substring(sourceFolderFullName.Length);
 
             //  Strip off backwards slashes in front
-            while (remainingBaseFolderLength.StartsWith("\\"))
-                remainingBaseFolderLength = remainingBaseFolderLength.Substring(1, remainingBaseFolderLength.Length - 1);
+            while (remainingBaseFolder.StartsWith("\\"))
+                remainingBaseFolder = remainingBaseFolder.Substring(1, remainingBaseFolder.Length - 1);
 
             // Example: source "C:\P\bin", current folder "C:\P\bin\de", tempFolder "C:\T\Co\Beta"
             // give a relative part of "de" and a target of "C:\T\Co\Beta\de". At the source root
             // the relative part is empty, and the trailing separator is trimmed by the loop below.
-            string zipToFolder = tempFolder + "\\" + remainingBaseFolderLength;
+            string zipToFolder = tempFolder + "\\" + remainingBaseFolder;
 
             //  Strip off backwards slashes from end
             while (zipToFolder.EndsWith("\\"))
