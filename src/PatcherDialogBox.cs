@@ -93,17 +93,17 @@ namespace SelfUpdatingPatcher
             }
             catch (Exception ex)
             {
-                this.listResults.Items.Add(ex.Message + "\r\n" + ex.StackTrace.ToString());
+                this.listResults.Items.Add(ex.Message + "\r\n" + ex.StackTrace);
             }
 
             //  Obtain the Version held in the AssemblyInfo data for each project.
             this.versionUtil = new AssemblyInfoUtil(Updater.Default.VersionFile);
 
             //  Set the Version on the Screen
-            this.version1Tbox.Value = (decimal)this.versionUtil.Version1;
-            this.version2Tbox.Value = (decimal)this.versionUtil.Version2;
-            this.version3Tbox.Value = (decimal)this.versionUtil.Version3;
-            this.version4Tbox.Value = (decimal)this.versionUtil.Version4;
+            this.version1Tbox.Value = this.versionUtil.Version1;
+            this.version2Tbox.Value = this.versionUtil.Version2;
+            this.version3Tbox.Value = this.versionUtil.Version3;
+            this.version4Tbox.Value = this.versionUtil.Version4;
 
             // The handlers are attached only after the initial values are loaded, so filling the
             // boxes from the file does not mark the version as changed.
@@ -355,7 +355,7 @@ namespace SelfUpdatingPatcher
             catch (Exception ex)
             {
                 listResults.Items.Add(ex.Message);
-                listResults.Items.Add(ex.StackTrace.ToString());
+                listResults.Items.Add(ex.StackTrace);
             }
             //  Update the screen to help with tracking.
             this.listResults.Refresh();
@@ -514,7 +514,7 @@ namespace SelfUpdatingPatcher
             }
             catch (Exception ex)
             {
-                listResults.Items.Add(ex.Message + "\r\n" + ex.StackTrace.ToString());
+                listResults.Items.Add(ex.Message + "\r\n" + ex.StackTrace);
             }
         }
 
@@ -711,16 +711,16 @@ namespace SelfUpdatingPatcher
 
             // The value is copied back only when the box differs from the stored part, truncated
             // to int.
-            if (this.version1Tbox.Value != (decimal)versionUtil.Version1)
+            if (this.version1Tbox.Value != versionUtil.Version1)
                 versionUtil.Version1 = (int)version1Tbox.Value;
 
-            if (this.version2Tbox.Value != (decimal)versionUtil.Version2)
+            if (this.version2Tbox.Value != versionUtil.Version2)
                 versionUtil.Version2 = (int)version2Tbox.Value;
 
-            if (this.version3Tbox.Value != (decimal)versionUtil.Version3)
+            if (this.version3Tbox.Value != versionUtil.Version3)
                 versionUtil.Version3 = (int)version3Tbox.Value;
 
-            if (this.version4Tbox.Value != (decimal)versionUtil.Version4)
+            if (this.version4Tbox.Value != versionUtil.Version4)
                 versionUtil.Version4 = (int)version4Tbox.Value;
         }
     }
