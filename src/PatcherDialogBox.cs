@@ -405,7 +405,7 @@ namespace SelfUpdatingPatcher
                 // example, baseDir "C:\T\Co" and folder "C:\T\Co\Beta\Setup" give "Beta\Setup".
                 // The result only lands inside the repository when RepositoryDefault ends with a
                 // separator.
-                pathName = SelfUpdatingSettings.Updater.Default.RepositoryDefault + folder.FullName.Remove(0, baseDir.Length + 1);
+                pathName = Updater.Default.RepositoryDefault + folder.FullName.Remove(0, baseDir.Length + 1);
 
                 DirectoryInfo dir = new DirectoryInfo(pathName);
 
@@ -430,24 +430,21 @@ namespace SelfUpdatingPatcher
 
         private void TransferFiles(DirectoryInfo directoryInfo, string baseDir)
         {
-            FileInfo fileInfo;
             string pathName = string.Empty;
 
             //  Copy each file in the folder to the repository.
             foreach (FileInfo file in directoryInfo.GetFiles())
             {
-                fileInfo = new FileInfo(file.FullName);
-
                 // This uses the same relative-path rule as TransferDirectories. baseDir must be
                 // the temp root, not the current folder, so the subfolder structure is kept in the
                 // repository path.
-                pathName = fileInfo.FullName.Remove(0, baseDir.Length + 1);
-                pathName = SelfUpdatingSettings.Updater.Default.RepositoryDefault + pathName;
+                pathName = file.FullName.Remove(0, baseDir.Length + 1);
+                pathName = Updater.Default.RepositoryDefault + pathName;
 
                 // CopyTo without the overwrite flag throws when the target already exists.
                 // Clearing repositoryFolder in UpdateRepository is what keeps the app subfolder
                 // free of such collisions.
-                fileInfo.CopyTo(pathName);
+                file.CopyTo(pathName);
             }
         }
 
@@ -499,12 +496,11 @@ namespace SelfUpdatingPatcher
 
                 //  Create Temp Folder area to stage the zip files
                 tempLocation = Path.GetTempPath();
-                DirectoryInfo tempDirInfo = new DirectoryInfo(tempLocation);
 
                 // GetTempPath already ends with a separator, so none is added here. The staging
                 // folder is wiped and recreated on every load.
                 pathTempCompany = tempLocation + Updater.Default.CompanyName;
-                tempDirInfo = new DirectoryInfo(pathTempCompany);
+                DirectoryInfo tempDirInfo = new DirectoryInfo(pathTempCompany);
                 //  Check for existance of company folder and delete it.
                 if (tempDirInfo.Exists)
                     tempDirInfo.Delete(true);
